@@ -1,0 +1,22 @@
+using PosCommons.CommonMethod;
+using PosCommons.Model;
+using PosCommons.UI;
+using System;
+using System.Windows.Forms;
+
+namespace receiveGoods
+{
+	internal static class Program
+	{
+		[STAThread]
+		private static void Main()
+		{
+			// Sign-in stand-in: the store in the settings is the signed-in store.
+			UserModel.UserLoginModel.PRODUCT_STORE_ID = SystemCommon.getStringSystemParam("PRODUCT_STORE_ID");
+			UserModel.UserLoginModel.STORE_NAME = SystemCommon.getStringSystemParam("STORE_NAME");
+			BaseMainForm console = new BaseMainForm();
+			console.Shown += (sender, e) => OnLineReceiveGoods.getInstance(console).Show();
+			Application.Run(console);
+		}
+	}
+}
