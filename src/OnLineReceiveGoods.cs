@@ -1243,6 +1243,8 @@ namespace receiveGoods
 			simpleButton2.Name = "simpleButton2";
 			simpleButton2.Size = new Size(100, 60);
 			simpleButton2.TabIndex = 1;
+			simpleButton2.Text = "扫码收货";
+			simpleButton2.Click += new EventHandler(simpleButton2_Click);
 			tableLayoutPanel5.ColumnCount = 1;
 			tableLayoutPanel5.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
 			tableLayoutPanel5.Controls.Add(btn_confirm, 0, 4);

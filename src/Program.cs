@@ -15,7 +15,12 @@ namespace receiveGoods
 			UserModel.UserLoginModel.PRODUCT_STORE_ID = SystemCommon.getStringSystemParam("PRODUCT_STORE_ID");
 			UserModel.UserLoginModel.STORE_NAME = SystemCommon.getStringSystemParam("STORE_NAME");
 			BaseMainForm console = new BaseMainForm();
-			console.Shown += (sender, e) => OnLineReceiveGoods.getInstance(console).Show();
+			// The console hides while a module is open; the module's back button shows it again.
+			console.Shown += (sender, e) =>
+			{
+				OnLineReceiveGoods.getInstance(console).Show();
+				console.Visible = false;
+			};
 			Application.Run(console);
 		}
 	}

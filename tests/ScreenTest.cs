@@ -4,6 +4,9 @@ using PosCommons.UI;
 using receiveGoods;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Data.Common;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -13,7 +16,7 @@ using Xunit;
 
 namespace ReceiveGoods.Tests
 {
-	/// <summary>Each test gets the service stand-in with fresh sample data and the signed-in store, as the start sets them.</summary>
+	/// <summary>Each test gets the service stand-in and the local database with fresh sample data, and the signed-in store, as the start sets them.</summary>
 	public abstract class ScreenTest : IDisposable
 	{
 		protected BaseMainForm console = new BaseMainForm();
@@ -23,6 +26,31 @@ namespace ReceiveGoods.Tests
 			CreditService.Program.Start(new Uri(SystemCommon.getStringSystemParam("CREDIT_URL")).Port, null);
 			UserModel.UserLoginModel.PRODUCT_STORE_ID = SystemCommon.getStringSystemParam("PRODUCT_STORE_ID");
 			UserModel.UserLoginModel.STORE_NAME = SystemCommon.getStringSystemParam("STORE_NAME");
+			Sql("DROP TABLE IF EXISTS PRODUCT_STORE; DROP TABLE IF EXISTS PRODUCT; DROP TABLE IF EXISTS QRCODE_INFO;" + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LocalDb.sql")) + File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "store-sample.sql")));
+		}
+
+		protected static void Sql(string text)
+		{
+			ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["LocalDb"];
+			using (DbConnection connection = DbProviderFactories.GetFactory(settings.ProviderName).CreateConnection())
+			{
+				connection.ConnectionString = settings.ConnectionString;
+				connection.Open();
+				DbCommand command = connection.CreateCommand();
+				command.CommandText = text;
+				command.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>Runs the message loop until the condition holds, for three seconds at most.</summary>
+		protected static bool Wait(Func<bool> condition)
+		{
+			for (int i = 0; i < 150 && !condition(); i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return condition();
 		}
 
 		public void Dispose()
@@ -53,6 +81,14 @@ namespace ReceiveGoods.Tests
 		{
 			Control control = Field<Control>(owner, name);
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		/// <summary>Presses a key in a control of the screen, through its KeyDown event.</summary>
+		protected static void Press(object owner, string name, Keys key)
+		{
+			Control control = Field<Control>(owner, name);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
 			Application.DoEvents();
 		}
 

@@ -404,8 +404,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public void MoveLast()
 		{
-			FocusedRowHandle = RowCount - 1;
 			TopRowIndex = RowCount - (GridControl.ClientSize.Height - GridControl.ColumnHeadersHeight) / GridControl.RowTemplate.Height;
+			FocusedRowHandle = RowCount - 1;
 		}
 
 		internal static object ValueOf(object item, string fieldName)

@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Runs all the tests. Under Xvfb it starts a window manager first: the keypad types with
+# SendKeys, which goes to the active window, and without a window manager none is active.
+cd "$(dirname "$0")/.."
+openbox &
+wm=$!
+trap 'kill $wm' EXIT
+dotnet test
