@@ -58,7 +58,8 @@ namespace PosCommons.UI
 			if (second <= 0)
 			{
 				timer1.Enabled = false;
-				Close();
+				// Dispose, not Close: Mono ignores Close on a form that a modal dialog has disabled.
+				Dispose();
 			}
 		}
 	}

@@ -79,7 +79,11 @@ namespace ReceiveGoods.Tests
 		/// <summary>Clicks a control of the screen by its field name, through its Click event.</summary>
 		protected static void Click(object owner, string name)
 		{
-			Control control = Field<Control>(owner, name);
+			Click(Field<Control>(owner, name));
+		}
+
+		protected static void Click(Control control)
+		{
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 			Application.DoEvents();
 		}
