@@ -405,6 +405,10 @@ namespace receiveGoods
 			try
 			{
 				receiveItemList.Clear();
+				gridControl1.DataSource = receiveItemList;
+				gridControl1.RefreshDataSource();
+				label_itemTotal.Text = "0";
+				label_countTotal.Text = gridColumn2.SummaryText;
 				string urlItem = PosCommons.CommonMethod.SystemCommon.getStringSystemParam("CREDIT_URL") + "api/system/pos/receive/getItems?docId=" + docId;
 				string str = RestClient.getProduct(urlItem);
 				JObject jsonObject = (JObject)JsonConvert.DeserializeObject(str);
@@ -599,6 +603,7 @@ namespace receiveGoods
 						// is posted.
 						if (dialog.DialogResult != DialogResult.OK)
 						{
+							dialog.Dispose();
 							return;
 						}
 						stringBuild.Append("{\"docId\":\"" + gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString() + "\",\"receiveUser\":\"" + UserModel.UserLoginModel.PRODUCT_STORE_ID + "\",\"receiveType\":\"" + 1 + "\",\"docSource\":\"" + 1 + "\",\"macAddr\":\"" + PosCommons.CommonMethod.NetworkAdapterHelper.getLocalMacAddr() + "\"");
@@ -625,6 +630,7 @@ namespace receiveGoods
 						// Closes the outer object. Leaving it out after the comment block would
 						// send broken JSON.
 						stringBuild.Append("}");
+						dialog.Dispose();
 					}
 					string str2 = RestClient.prodductPost(urlConfirm, stringBuild.ToString());
 					JObject jsonObject2 = (JObject)JsonConvert.DeserializeObject(str2);
@@ -668,8 +674,9 @@ namespace receiveGoods
 		}
 
 		/// <summary>
-		/// One page counter, currentItemPage, is shared by both grids. The header grid moves 2 rows
-		/// per page and the line grid moves 7. When the top row is already 0, the counter is reset
+		/// The page counter, currentItemPage, is taken from the top row of the grid being paged, so
+		/// paging one grid does not stop the other. The header grid moves 2 rows per page and the
+		/// line grid moves 7. When the top row is already 0, the counter is reset
 		/// to 1 and nothing moves.
 		/// </summary>
 		private void itemUp_Click(object sender, EventArgs e)
@@ -680,6 +687,7 @@ namespace receiveGoods
 			case "0":
 				if (gvData.RowCount > 0)
 				{
+					currentItemPage = gvData.TopRowIndex / 2 + 1;
 					if (gvData.TopRowIndex == 0)
 					{
 						currentItemPage = 1;
@@ -698,12 +706,15 @@ namespace receiveGoods
 					// grid in step with the header that is shown.
 					gvData.FocusedRowHandle = gvData.TopRowIndex;
 					docId = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString();
+					currentDocId = docId;
+					postingDate = gvData.GetRowCellValue(gvData.FocusedRowHandle, "postingDate").ToString();
 					getReceiveItemData(docId);
 				}
 				break;
 			case "1":
 				if (gridView1.RowCount > 0)
 				{
+					currentItemPage = gridView1.TopRowIndex / 7 + 1;
 					if (gridView1.TopRowIndex == 0)
 					{
 						currentItemPage = 1;
@@ -732,6 +743,7 @@ namespace receiveGoods
 			case "0":
 				if (gvData.RowCount > 0)
 				{
+					currentItemPage = gvData.TopRowIndex / 2 + 1;
 					// The page count divides by 3 rows per page. Example: 7 rows give Ceiling(7/3)
 					// = 3 pages.
 					int maxPage = (int)Math.Ceiling(Convert.ToDouble(gvData.RowCount) / Convert.ToDouble(3));
@@ -748,12 +760,15 @@ namespace receiveGoods
 					// On the last page the code breaks out before this line. On any other page it
 					// reloads the lines of the newly focused header.
 					docId = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString();
+					currentDocId = docId;
+					postingDate = gvData.GetRowCellValue(gvData.FocusedRowHandle, "postingDate").ToString();
 					getReceiveItemData(docId);
 				}
 				break;
 			case "1":
 				if (gridView1.RowCount > 0)
 				{
+					currentItemPage = gridView1.TopRowIndex / 7 + 1;
 					// The line grid divides by 9 rows per page but steps 7 rows at a time.
 					// Example: 20 rows give 3 pages.
 					int maxPage2 = (int)Math.Ceiling(Convert.ToDouble(gridView1.RowCount) / Convert.ToDouble(9));
@@ -806,7 +821,7 @@ namespace receiveGoods
 				if (!panel1.Visible)
 				{
 					// Opening the scan panel rebinds the line grid to the scanned-item list.
-					// Closing the panel does not rebind the document lines.
+					// Closing the panel binds the document lines again.
 					gridControl1.DataSource = qrcodeProductList;
 					gridControl1.RefreshDataSource();
 					panel1.Visible = true;
@@ -817,6 +832,8 @@ namespace receiveGoods
 				else
 				{
 					panel1.Visible = false;
+					gridControl1.DataSource = receiveItemList;
+					gridControl1.RefreshDataSource();
 				}
 			}
 			catch (Exception ex)
@@ -1051,8 +1068,10 @@ namespace receiveGoods
 			}
 			catch (Exception ex)
 			{
-				// A print failure is only logged, so the user gets no tip.
 				logger.Error("OnLineReceiveGoods DoPrint:" + ex.Message + "获取导致当前异常的示例：" + ex.InnerException);
+				TipsDialog.show("提示信息", "打印失败，请稍后再试！");
+				TipsDialog.second = 3;
+				TipsDialog.dialog.timer1.Enabled = true;
 			}
 		}
 

@@ -41,6 +41,9 @@ namespace ReceiveGoods.Tests
 			Click(screen, "itemDown");
 			Assert.Equal(2, screen.gvData.TopRowIndex);
 			Assert.Equal(3m, lines.GetRowCellValue(1, "quantity"));
+			// The paged-to document is the one that print and confirm use.
+			Assert.Equal("RD0003", screen.currentDocId);
+			Assert.Equal(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), screen.postingDate);
 			Click(screen, "itemDown");
 			Click(screen, "itemDown");
 			Assert.Equal(4, screen.gvData.TopRowIndex);
@@ -50,6 +53,7 @@ namespace ReceiveGoods.Tests
 			Click(screen, "itemUp");
 			Assert.Equal(0, screen.gvData.TopRowIndex);
 			Assert.Equal(1, screen.currentItemPage);
+			Assert.Equal("RD0001", screen.currentDocId);
 
 			ClickRow(screen.gcData, 0);
 			Click(screen, "gridControl1");
