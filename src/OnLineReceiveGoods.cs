@@ -1026,10 +1026,8 @@ namespace receiveGoods
 		{
 			try
 			{
-				// As the code stands, totalRows holds the quantity sum and totalQuantity holds the
-				// line count, and both are passed in that order.
-				string totalRows = gridColumn2.SummaryText;
-				string totalQuantity = receiveItemList.Count().ToString();
+				string totalQuantity = gridColumn2.SummaryText;
+				string totalRows = receiveItemList.Count().ToString();
 				string storeNameFrom = gvData.GetRowCellValue(gvData.FocusedRowHandle, "storeNameFrom").ToString();
 				string receiveDocId = currentDocId;
 				string createdStatus = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docStatus").ToString();
@@ -1043,11 +1041,11 @@ namespace receiveGoods
 				{
 					if (scName.Contains("58mm Series Printer"))
 					{
-						PrintTicket.ReceivePrint(productStoreId, receiveItemList, totalRows, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalQuantity.ToString(), postingDate, storeNameFrom, createdStatus, createdTime);
+						PrintTicket.ReceivePrint(productStoreId, receiveItemList, totalQuantity, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalRows, postingDate, storeNameFrom, createdStatus, createdTime);
 					}
 					else
 					{
-						string filePath = PrintTicket.ReceivePrintTemp(productStoreId, receiveItemList, totalRows, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalQuantity.ToString(), postingDate, storeNameFrom, createdStatus, createdTime);
+						string filePath = PrintTicket.ReceivePrintTemp(productStoreId, receiveItemList, totalQuantity, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalRows, postingDate, storeNameFrom, createdStatus, createdTime);
 						if (!string.IsNullOrEmpty(filePath))
 						{
 							object invokeResult;
@@ -1059,11 +1057,11 @@ namespace receiveGoods
 				}
 				else if (paperSize.Equals("1"))
 				{
-					PrintTicket.ReceivePrint(productStoreId, receiveItemList, totalRows, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalQuantity.ToString(), postingDate, storeNameFrom, createdStatus, createdTime);
+					PrintTicket.ReceivePrint(productStoreId, receiveItemList, totalQuantity, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalRows, postingDate, storeNameFrom, createdStatus, createdTime);
 				}
 				else if (paperSize.Equals("3"))
 				{
-					PrintTicket.ReceivePrint(productStoreId, receiveItemList, totalRows, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalQuantity.ToString(), postingDate, storeNameFrom, createdStatus, createdTime);
+					PrintTicket.ReceivePrint(productStoreId, receiveItemList, totalQuantity, UserModel.UserLoginModel.STORE_NAME, receiveDocId, totalRows, postingDate, storeNameFrom, createdStatus, createdTime);
 				}
 			}
 			catch (Exception ex)
