@@ -1013,7 +1013,7 @@ namespace receiveGoods
 			}
 		}
 
-		private void simpleButton2_Click_1(object sender, EventArgs e)
+		private void simpleButton7_Click(object sender, EventArgs e)
 		{
 			if (NewMessageDialog.showDialog("提示", NewMessageDialog.MessageDialogStyle.OKCancel, "确认打印？") != DialogResult.OK)
 			{
@@ -1335,7 +1335,7 @@ namespace receiveGoods
 			simpleButton7.Size = new Size(100, 60);
 			simpleButton7.TabIndex = 2;
 			simpleButton7.Text = "打印";
-			simpleButton7.Click += new EventHandler(simpleButton2_Click_1);
+			simpleButton7.Click += new EventHandler(simpleButton7_Click);
 			itemDown.AllowFocus = false;
 			itemDown.Appearance.BackColor = Color.FromArgb(104, 131, 244);
 			itemDown.Appearance.BorderColor = Color.FromArgb(104, 131, 244);
