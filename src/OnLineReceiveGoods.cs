@@ -307,12 +307,10 @@ namespace receiveGoods
 			{
 				receiveHeaderNowList.Clear();
 				receiveItemList.Clear();
-				DateTime now = DateTime.Now;
 				// The query covers today and the five days before it. Both ends use the
 				// "yyyy-MM-dd" format, and only documents with receiveStatus=N are requested.
-				string startPostingDate = now.AddDays(-5.0).ToString("yyyy-MM-dd");
-				now = DateTime.Now;
-				string endPostingDate = now.ToString("yyyy-MM-dd");
+				string startPostingDate = DateTime.Now.AddDays(-5).ToString("yyyy-MM-dd");
+				string endPostingDate = DateTime.Now.ToString("yyyy-MM-dd");
 				string urlDoc = PosCommons.CommonMethod.SystemCommon.getStringSystemParam("CREDIT_URL") + "api/system/pos/receive/getList?productStoreIdTo=" + UserModel.UserLoginModel.PRODUCT_STORE_ID + "&receiveStatus=N&startPostingDate=" + startPostingDate + "&endPostingDate=" + endPostingDate;
 				string str = RestClient.getProduct(urlDoc);
 				JObject jsonObject = (JObject)JsonConvert.DeserializeObject(str);
@@ -681,7 +679,6 @@ namespace receiveGoods
 		/// </summary>
 		private void itemUp_Click(object sender, EventArgs e)
 		{
-			string docId = "";
 			switch (currentFocus)
 			{
 			case "0":
@@ -705,10 +702,9 @@ namespace receiveGoods
 					// Moving the focus to the new top row and loading its lines keeps the line
 					// grid in step with the header that is shown.
 					gvData.FocusedRowHandle = gvData.TopRowIndex;
-					docId = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString();
-					currentDocId = docId;
+					currentDocId = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString();
 					postingDate = gvData.GetRowCellValue(gvData.FocusedRowHandle, "postingDate").ToString();
-					getReceiveItemData(docId);
+					getReceiveItemData(currentDocId);
 				}
 				break;
 			case "1":
@@ -737,7 +733,6 @@ namespace receiveGoods
 
 		private void itemDown_Click(object sender, EventArgs e)
 		{
-			string docId = "";
 			switch (currentFocus)
 			{
 			case "0":
@@ -759,10 +754,9 @@ namespace receiveGoods
 					}
 					// On the last page the code breaks out before this line. On any other page it
 					// reloads the lines of the newly focused header.
-					docId = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString();
-					currentDocId = docId;
+					currentDocId = gvData.GetRowCellValue(gvData.FocusedRowHandle, "docId").ToString();
 					postingDate = gvData.GetRowCellValue(gvData.FocusedRowHandle, "postingDate").ToString();
-					getReceiveItemData(docId);
+					getReceiveItemData(currentDocId);
 				}
 				break;
 			case "1":
