@@ -65,7 +65,7 @@ namespace receiveGoods
 				{
 					receiveHeaderList.Add(new ReceiptHeaderDetail { docId = (string)row["docId"], storeNameFrom = (string)row["productStoreName"], postingDate = (string)row["postingDate"], quantity = (decimal?)row["itemsTotal"], docStatus = "已收货" });
 				}
-				receiveHeaderList = receiveHeaderList.OrderByDescending((ReceiptHeaderDetail t) => t.postingDate).ToList();
+				receiveHeaderList = receiveHeaderList.OrderByDescending(t => t.postingDate).ToList();
 				gcData.DataSource = receiveHeaderList;
 				if (receiveHeaderList.Count > 0)
 				{
@@ -186,7 +186,7 @@ namespace receiveGoods
 			startDate.Format = DateTimePickerFormat.Custom;
 			startDate.Location = new Point(170, 10);
 			startDate.Size = new Size(170, 30);
-			startDate.Value = DateTime.Today.AddDays(-5.0);
+			startDate.Value = DateTime.Today.AddDays(-5);
 			endDate.CustomFormat = "yyyy-MM-dd";
 			endDate.Font = new Font("微软雅黑", 12f);
 			endDate.Format = DateTimePickerFormat.Custom;

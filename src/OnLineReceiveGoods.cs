@@ -205,16 +205,16 @@ namespace receiveGoods
 			InitializeComponent();
 			// The base size is taken right after InitializeComponent, so it is the 800x600 design
 			// size. Every later resize is scaled against it, not against the previous size.
-			x = base.Width;
-			y = base.Height;
+			x = Width;
+			y = Height;
 			setTag(this);
 		}
 
 		public OnLineReceiveGoods()
 		{
 			InitializeComponent();
-			x = base.Width;
-			y = base.Height;
+			x = Width;
+			y = Height;
 			setTag(this);
 		}
 
@@ -272,8 +272,8 @@ namespace receiveGoods
 
 		private void ReceiveGoods_Resize(object sender, EventArgs e)
 		{
-			float newx = (float)Width / x;
-			float newy = (float)Height / y;
+			float newx = Width / x;
+			float newy = Height / y;
 			setControls(newx, newy, this);
 		}
 
@@ -369,7 +369,7 @@ namespace receiveGoods
 					}
 					// Sorts by the postingDate string in ordinal order, newest first. This only
 					// matches date order when every date has the same fixed-width format.
-					receiveHeaderNowList = receiveHeaderNowList.OrderByDescending((ReceiptHeaderDetail t) => t.postingDate).ToList();
+					receiveHeaderNowList = receiveHeaderNowList.OrderByDescending(t => t.postingDate).ToList();
 					if (receiveHeaderNowList != null && receiveHeaderNowList.Count > 0)
 					{
 						for (int i = 0; i < receiveHeaderNowList.Count; i++)
@@ -535,8 +535,8 @@ namespace receiveGoods
 			}
 			// Both sums are over nullable quantities. On an empty list Sum returns 0, and its
 			// string form "0" is what the check further down compares against.
-			decimal? sumPd = receiveItemList.Where((ReceiptItemDetail p) => p.productName.Contains("夫妻肺片")).Sum((ReceiptItemDetail w) => w.quantity);
-			decimal? sumYJ = receiveItemList.Where((ReceiptItemDetail w) => w.productId == "10028" || w.productId == "10029" || w.productId == "10030" || w.productId == "10031").Sum((ReceiptItemDetail w) => w.quantity);
+			decimal? sumPd = receiveItemList.Where(p => p.productName.Contains("夫妻肺片")).Sum(w => w.quantity);
+			decimal? sumYJ = receiveItemList.Where(w => w.productId == "10028" || w.productId == "10029" || w.productId == "10030" || w.productId == "10031").Sum(w => w.quantity);
 			string percent = "";
 			DataBase db = new DataBase();
 			StringBuilder SqlStr = new StringBuilder();
@@ -741,7 +741,7 @@ namespace receiveGoods
 					currentItemPage = gvData.TopRowIndex / 2 + 1;
 					// The page count divides by 3 rows per page. Example: 7 rows give Ceiling(7/3)
 					// = 3 pages.
-					int maxPage = (int)Math.Ceiling(Convert.ToDouble(gvData.RowCount) / Convert.ToDouble(3));
+					int maxPage = (int)Math.Ceiling(gvData.RowCount / 3.0);
 					if (currentItemPage == maxPage)
 					{
 						break;
@@ -765,7 +765,7 @@ namespace receiveGoods
 					currentItemPage = gridView1.TopRowIndex / 7 + 1;
 					// The line grid divides by 9 rows per page but steps 7 rows at a time.
 					// Example: 20 rows give 3 pages.
-					int maxPage2 = (int)Math.Ceiling(Convert.ToDouble(gridView1.RowCount) / Convert.ToDouble(9));
+					int maxPage2 = (int)Math.Ceiling(gridView1.RowCount / 9.0);
 					if (currentItemPage != maxPage2 && currentItemPage < maxPage2)
 					{
 						currentItemPage++;
@@ -930,7 +930,7 @@ namespace receiveGoods
 				return;
 			}
 			// A code already stored locally is refused before the pending list is checked.
-			QrcodeInfoModel qrcodeInfoModel = global::receiveGoods.BLL.DbBLL.queryQrcodeInfo(qrcodeCode);
+			QrcodeInfoModel qrcodeInfoModel = DbBLL.queryQrcodeInfo(qrcodeCode);
 			if (qrcodeInfoModel != null)
 			{
 				goodsId.Text = "";
@@ -939,7 +939,7 @@ namespace receiveGoods
 			}
 			// The duplicate check uses Contains, so a pending code that contains this code as a
 			// substring also counts as already listed.
-			qrcodeInfoModel = qrcodeInfoList.FirstOrDefault((QrcodeInfoModel p) => p.QRCODE_CODE.Contains(qrcodeCode));
+			qrcodeInfoModel = qrcodeInfoList.FirstOrDefault(p => p.QRCODE_CODE.Contains(qrcodeCode));
 			if (qrcodeInfoModel != null)
 			{
 				goodsId.Text = "";
@@ -948,7 +948,7 @@ namespace receiveGoods
 			}
 			// The product is looked up by the first five characters. An unknown product is refused
 			// before anything is added.
-			Product product = global::receiveGoods.BLL.DbBLL.queryProduct(qrcodeCode.Substring(0, 5));
+			Product product = DbBLL.queryProduct(qrcodeCode.Substring(0, 5));
 			if (product == null)
 			{
 				goodsId.Text = "";
@@ -965,10 +965,10 @@ namespace receiveGoods
 			qrcodeInfoModel.PRODUCT_TOTAL_PRICE = productPrice;
 			// Each scanned code counts as one unit, so its quantity is 1 and its amount equals the
 			// sale price.
-			qrcodeInfoModel.PRODUCT_WEIGHT = Decimal.One;
+			qrcodeInfoModel.PRODUCT_WEIGHT = 1m;
 			// ParseExact throws if characters 5-18 are not a valid timestamp. The calling handler
 			// catches this and shows it as an error tip.
-			qrcodeInfoModel.CREATE_STAMP = DateTime.ParseExact(qrcodeCode.Substring(5, 14), "yyyyMMddHHmmss", global::System.Globalization.CultureInfo.CurrentCulture);
+			qrcodeInfoModel.CREATE_STAMP = DateTime.ParseExact(qrcodeCode.Substring(5, 14), "yyyyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture);
 			qrcodeInfoModel.RECEIVE_GOODS_STAMP = DateTime.Now;
 			qrcodeInfoModel.SALE_STAMP = DateTime.Now;
 			qrcodeInfoList.Add(qrcodeInfoModel);
@@ -1045,7 +1045,7 @@ namespace receiveGoods
 							object invokeResult;
 							// The template path is used only when a temp file was actually
 							// produced, and the invoke result is ignored.
-							PosCommons.Moudule.DLL.DllInvoke.Invoke("PosPrintTemplate.dll", "PosPrintTemplate.Run", "ReceivePrint", new object[1] { filePath }, out invokeResult);
+							PosCommons.Moudule.DLL.DllInvoke.Invoke("PosPrintTemplate.dll", "PosPrintTemplate.Run", "ReceivePrint", new object[] { filePath }, out invokeResult);
 						}
 					}
 				}
